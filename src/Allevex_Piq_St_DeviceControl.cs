@@ -445,10 +445,6 @@ namespace BelvoTec
                                     string notice = BelvoTec_Application._DeviceIo.IssueCommonRequest(DeviceIoCommonRequest.ClearError, b);
                                     if (notice != null)
                                         {
-                                        BelvoTec_Application._Notifications.AppendNotification("Clearing error failed (" + notice + ")");
-                                        }
-                                    if (notice != null)
-                                        {
                                         BelvoTec_Application._Notifications.AppendNotification("failed (" + notice + ")");
                                         }
                                     else

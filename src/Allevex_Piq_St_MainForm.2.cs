@@ -214,8 +214,8 @@ namespace BelvoTec
 																			   +(ServiceData.lifeCycle_operatingTime_sec % 60)
 																			   .ToString("D2");
 					label_LifeCycleData_TotalOperatingTime.Enabled            = true;
-					// The "0,0" format groups thousands using the separator defined in _Nfi.
-					label_LifeCycleData_TotalcircularDistance.Text            = String.Format(_Nfi,"{0:0,0} ROT",ServiceData.lifeCycle_circularDistance_rot);
+					// The "#,0" format groups thousands using the separator defined in _Nfi.
+					label_LifeCycleData_TotalcircularDistance.Text            = String.Format(_Nfi,"{0:#,0} ROT",ServiceData.lifeCycle_circularDistance_rot);
 					label_LifeCycleData_TotalcircularDistance.Enabled         = true;
 					label_LifeCycleData_NrOfSystemBoots.Text                  = ServiceData.lifeCycle_nrOfSystemBoots.ToString();
 					label_LifeCycleData_NrOfSystemBoots.Enabled               = true;
@@ -720,7 +720,7 @@ namespace BelvoTec
 					}
 					else
 					{
-						label_ElectronicFaultMonitoring.Text      = "INACTVE";
+						label_ElectronicFaultMonitoring.Text      = "INACTIVE";
 						label_ElectronicFaultMonitoring.BackColor = ALLEVEX_dpGreen_Inactive;
 						label_ElectronicFaultMonitoring.ForeColor = ALLEVEX_dpGray;
 					}

@@ -255,7 +255,7 @@ namespace BelvoTec
 						// struct plus ']'. For example, a 20-byte struct needs 42 characters.
 						// sizeof on this struct is why the method is unsafe.
 						if(deviceConfigurationText.Length == 1 + sizeof(Allevex_Piq_St_DeviceData.TS_PIQ_DEVICE_CONFIGURATION) * 2 + 1 && deviceConfigurationText[0] == '[' && deviceConfigurationText[1 + sizeof(Allevex_Piq_St_DeviceData.TS_PIQ_DEVICE_CONFIGURATION) * 2] == ']') {
-							if(DialogResult.Yes == MessageBox.Show("Uploading the device configuration may impact the performance of your system.\n\nAre you sure you want to change the device configuration to the factory defaults?", "PulseIQ™ Service Tool", MessageBoxButtons.YesNo, MessageBoxIcon.Warning)) {
+							if(DialogResult.Yes == MessageBox.Show("Uploading the device configuration may impact the performance of your system.\n\nAre you sure you want to change the device configuration to the one in this file?", "PulseIQ™ Service Tool", MessageBoxButtons.YesNo, MessageBoxIcon.Warning)) {
 								// The brackets are stripped, so only the inner characters are
 								// sent.
 								BelvoTec_Application._DeviceControl.SetDeviceConfiguration(0x55534552u, deviceConfigurationText.Substring(1, deviceConfigurationText.Length - 2));

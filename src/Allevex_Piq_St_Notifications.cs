@@ -24,8 +24,7 @@ namespace BelvoTec
             
             _DataAccessMutex.WaitOne();
            
-            // "hh" is a 12-hour clock with no AM/PM, so 14:05:09.123 shows as "02:05:09.123".
-            presentationNotification = DateTime.Now.ToString("hh:mm:ss.fff") + " " + notification;
+            presentationNotification = DateTime.Now.ToString("HH:mm:ss.fff") + " " + notification;
 
             _Notifications.Add(presentationNotification);
 

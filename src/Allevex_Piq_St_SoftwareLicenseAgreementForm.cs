@@ -76,8 +76,7 @@ namespace BelvoTec
             this.button_ok.Size = new System.Drawing.Size(447, 45);
             this.button_ok.TabIndex = 189;
             this.button_ok.Text = "ACCEPT";
-            this.toolTip1.SetToolTip(this.button_ok, "Sends the configuration to the device which stores it into non volatile memory.\r\nN" +
-        "ote that changes made to the device configuration become active immediately.");
+            this.toolTip1.SetToolTip(this.button_ok, "Accepts the software license agreement and opens the service tool.\r\nThe agreement is not shown again at the next start.");
             this.button_ok.UseVisualStyleBackColor = true;
             this.button_ok.Click += new System.EventHandler(this.button_ok_Click);
             // 
