@@ -349,8 +349,8 @@ namespace BelvoTec
 
             comboBox_OutputType.Reset();
             comboBox_OutputType._Font = new Font("Microsoft Sans Serif", 10.0f, FontStyle.Bold);
-            comboBox_OutputType.AddItem(Properties.Resources.Allevex_Piq_St_MainForm_OutputType_Differential, "Differential", PulseIqDeviceData_OutputType.Differential);
-            comboBox_OutputType.AddItem(Properties.Resources.Allevex_Piq_St_MainForm_OutputType_SingleEnded, "Single Ended", PulseIqDeviceData_OutputType.SingleEnded);
+            comboBox_OutputType.AddItem(Properties.Resources.Allevex_Piq_St_MainForm_OutputType_Differential, "Differential", (UInt32)Allevex_Piq_St_DeviceData.OutputType.Differential);
+            comboBox_OutputType.AddItem(Properties.Resources.Allevex_Piq_St_MainForm_OutputType_SingleEnded, "Single Ended", (UInt32)Allevex_Piq_St_DeviceData.OutputType.SingleEnded);
             // Starts with no output type selected until device data fills it in.
             comboBox_OutputType.SelectedIndex = -1;
 

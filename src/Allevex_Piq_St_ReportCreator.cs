@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.Text;
 using System.Globalization;
-using Torrobex.Service;
 
 namespace BelvoTec
 {
@@ -36,7 +35,7 @@ namespace BelvoTec
 		{
 			xmlTextWriter.WriteProcessingInstruction
 			(
-				"xml", "version=\"1.0\" encoding=\"us-ascii\""
+				"xml", "version=\"1.0\" encoding=\"utf-8\""
 			);
 			xmlTextWriter.WriteProcessingInstruction
 			(

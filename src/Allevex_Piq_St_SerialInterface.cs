@@ -31,6 +31,31 @@ namespace BelvoTec
                     _SerialPort.Open();
 
                     _SerialPort.DataReceived += new SerialDataReceivedEventHandler(sp_DataReceived);
+
+                    // Mono never raises DataReceived (mono/mono issue 14118), so there a
+                    // background thread hands on waiting bytes until the port closes.
+                    if (Type.GetType("Mono.Runtime") != null)
+                    {
+                        SerialPort serialPort = _SerialPort;
+                        System.Threading.Thread poll = new System.Threading.Thread(() =>
+                        {
+                            // The loop ends when Close drops or closes the port; an error there
+                            // ends it too.
+                            try
+                            {
+                                while (serialPort == _SerialPort && serialPort.IsOpen)
+                                {
+                                    if (serialPort.BytesToRead > 0) sp_DataReceived(serialPort, null);
+                                    else System.Threading.Thread.Sleep(2);
+                                }
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        });
+                        poll.IsBackground = true;
+                        poll.Start();
+                    }
                 }
                 else
                 {
