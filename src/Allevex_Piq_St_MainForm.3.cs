@@ -336,6 +336,11 @@ namespace BelvoTec
 		}
 		void pictureBox_Logo_Click(object sender, System.EventArgs e)
 		{
+			// Mono 6.6 and later no longer hand a web address to the desktop's opener (mono/mono
+			// issue 19836), so there it goes to xdg-open directly.
+			if(Type.GetType("Mono.Runtime") != null)
+				System.Diagnostics.Process.Start("xdg-open", "http://www.encoder-vendor.example");
+			else
             System.Diagnostics.Process.Start("http://www.encoder-vendor.example");
 		}
 		void button_ConfigureDevice_Click(object sender, System.EventArgs e)
