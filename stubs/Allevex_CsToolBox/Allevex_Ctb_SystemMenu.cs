@@ -67,7 +67,8 @@ namespace Allevex_CsToolBox
             }
             else if (_ContextMenu != null)
             {
-                if (separatorBefore) _ContextMenu.MenuItems.Add("-");
+                // A separator goes only between commands; a context menu has no items of its own.
+                if (separatorBefore && _ContextMenu.MenuItems.Count > 0) _ContextMenu.MenuItems.Add("-");
                 _ContextMenu.MenuItems.Add(text, delegate { command(); });
             }
         }
