@@ -263,7 +263,7 @@ namespace BelvoTec
             // 
             // button_PresetZIndesLocation
             // 
-            this.button_PresetZIndesLocation.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.button_PresetZIndesLocation.DialogResult = System.Windows.Forms.DialogResult.None;
             this.button_PresetZIndesLocation.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Bold);
             this.button_PresetZIndesLocation.Location = new System.Drawing.Point(323, 416);
             this.button_PresetZIndesLocation.Name = "button_PresetZIndesLocation";

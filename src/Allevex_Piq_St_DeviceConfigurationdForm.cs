@@ -209,8 +209,8 @@ namespace BelvoTec
         }
 
         /// <summary>
-        /// Acts on the device immediately without waiting for SEND TO DEVICE. The button's
-        /// DialogResult is Cancel, so clicking it also closes the dialog as cancelled.
+        /// Acts on the device immediately without waiting for SEND TO DEVICE. The dialog stays
+        /// open, so unsent edits are kept.
         /// </summary>
         private void button_PresetZIndesLocation_Click(object sender, EventArgs e)
         {
@@ -219,10 +219,17 @@ namespace BelvoTec
 
         private void button_SendConfigurationToDevice_Click( Object sender, EventArgs e )
         {
-            UInt32 pulsesPerRevolution = UInt32.Parse(textBox_PulsesPerRevolution.Text);
+            UInt32 pulsesPerRevolution;
+            // Empty, negative or non-numeric text is refused before any value reaches the device,
+            // and the dialog stays open for a new entry.
+            if (!UInt32.TryParse(textBox_PulsesPerRevolution.Text, out pulsesPerRevolution))
+            {
+                MessageBox.Show("Pulses-Per-Revolution must be a number between 1 and 20000!", this.Text);
+                this.DialogResult = DialogResult.None;
+                return;
+            }
             // Clamps the parsed value to 1..20000, the range the tooltip promises; e.g. 0 becomes
-            // 1 and 25000 becomes 20000. UInt32.Parse runs first, so empty, negative or
-            // non-numeric text throws before any value reaches the device.
+            // 1 and 25000 becomes 20000.
             pulsesPerRevolution = Math.Min(Math.Max(1,pulsesPerRevolution),20000);
             // Only values that differ from those passed to the constructor are sent. The stored
             // fields are never updated, so pressing send again resends every changed value.

@@ -29,7 +29,7 @@ namespace BelvoTec
 		void pictureIoMonitor_paint(object sender, PaintEventArgs e)
 		{
 			Graphics g = e.Graphics;
-			Rectangle r = e.ClipRectangle;
+			Rectangle r = this.picture_IoMonitor.ClientRectangle;
 			SolidBrush IrBackground = new SolidBrush(Color.LightGreen);
 			SolidBrush IrForeground = new SolidBrush(Color.OrangeRed);
 			SolidBrush IrTransmitBackground = new SolidBrush(Color.LightGreen);
@@ -78,6 +78,10 @@ namespace BelvoTec
 				if(s.tagEvent == 1)
 					g.FillRectangle(IrForeground, TickEvent - s.tickEvent, yReceive, 3, hReceive);
 			}
+			IrBackground.Dispose();
+			IrForeground.Dispose();
+			IrTransmitBackground.Dispose();
+			IrTransmitForeground.Dispose();
 		}
 		void button_UploadFirmware_Click(object sender, System.EventArgs e)
 		{
@@ -248,21 +252,23 @@ namespace BelvoTec
 			if (openFileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
 				this._ConfigurationFile = openFileDialog.FileName;
 				try {
-					XmlReader xmlReader = XmlReader.Create(openFileDialog.FileName);
-					if(xmlReader.ReadToFollowing("PulseIQ") && xmlReader.ReadToFollowing("Device-Configuration")) {
-						String deviceConfigurationText = xmlReader.ReadElementContentAsString();
-						// The text must be '[' plus two characters per byte of the configuration
-						// struct plus ']'. For example, a 20-byte struct needs 42 characters.
-						// sizeof on this struct is why the method is unsafe.
-						if(deviceConfigurationText.Length == 1 + sizeof(Allevex_Piq_St_DeviceData.TS_PIQ_DEVICE_CONFIGURATION) * 2 + 1 && deviceConfigurationText[0] == '[' && deviceConfigurationText[1 + sizeof(Allevex_Piq_St_DeviceData.TS_PIQ_DEVICE_CONFIGURATION) * 2] == ']') {
-							if(DialogResult.Yes == MessageBox.Show("Uploading the device configuration may impact the performance of your system.\n\nAre you sure you want to change the device configuration to the one in this file?", "PulseIQ™ Service Tool", MessageBoxButtons.YesNo, MessageBoxIcon.Warning)) {
-								// The brackets are stripped, so only the inner characters are
-								// sent.
-								BelvoTec_Application._DeviceControl.SetDeviceConfiguration(0x55534552u, deviceConfigurationText.Substring(1, deviceConfigurationText.Length - 2));
+					// The reader is closed even when reading the file throws.
+					using(XmlReader xmlReader = XmlReader.Create(openFileDialog.FileName)) {
+						if(xmlReader.ReadToFollowing("PulseIQ") && xmlReader.ReadToFollowing("Device-Configuration")) {
+							String deviceConfigurationText = xmlReader.ReadElementContentAsString();
+							// The text must be '[' plus two characters per byte of the configuration
+							// struct plus ']'. For example, a 20-byte struct needs 42 characters.
+							// sizeof on this struct is why the method is unsafe.
+							if(deviceConfigurationText.Length == 1 + sizeof(Allevex_Piq_St_DeviceData.TS_PIQ_DEVICE_CONFIGURATION) * 2 + 1 && deviceConfigurationText[0] == '[' && deviceConfigurationText[1 + sizeof(Allevex_Piq_St_DeviceData.TS_PIQ_DEVICE_CONFIGURATION) * 2] == ']') {
+								if(DialogResult.Yes == MessageBox.Show("Uploading the device configuration may impact the performance of your system.\n\nAre you sure you want to change the device configuration to the one in this file?", "PulseIQ™ Service Tool", MessageBoxButtons.YesNo, MessageBoxIcon.Warning)) {
+									// The brackets are stripped, so only the inner characters are
+									// sent.
+									BelvoTec_Application._DeviceControl.SetDeviceConfiguration(0x55534552u, deviceConfigurationText.Substring(1, deviceConfigurationText.Length - 2));
+								}
 							}
 						}
+						xmlReader.Close();
 					}
-					xmlReader.Close();
 				} catch { MessageBox.Show("Could not load or transmit device configuration!", this.Text); }
 			}
 		}

@@ -216,6 +216,7 @@ namespace BelvoTec
                 oStartRegKey = oStartRegKey.OpenSubKey(strStartKey);
 
                 String[] strSubKeyNames = oStartRegKey.GetSubKeyNames();
+                oStartRegKey.Close();
 
                 // A key that has a "Device Parameters" subkey is treated as a device node, so the
                 // search reads its values and stops descending there. The Enum root itself is
@@ -302,6 +303,12 @@ namespace BelvoTec
                 foreach (string strDisplayName in _SerialPorts.Keys)
                 {
                     combobox_Interface.Items.Add(strDisplayName);
+                }
+                // Ports without a device entry are not offered, so with none mapped the
+                // placeholder stands in the list as well.
+                if (_SerialPorts.Count == 0)
+                {
+                    combobox_Interface.Items.Add("No Interfaces Detected");
                 }
             }
 

@@ -61,7 +61,7 @@ namespace BelvoTec
             // text still draws the image.
             if ((true == this.Enabled) && (null != this._Image) && (null != this._Text))
             {
-                RectangleF imageRect = new RectangleF(e.ClipRectangle.X + _MarginWidth, e.ClipRectangle.Y + _MarginHeight, this._Image.Width, this._Image.Height);
+                RectangleF imageRect = new RectangleF(ClientRectangle.X + _MarginWidth, ClientRectangle.Y + _MarginHeight, this._Image.Width, this._Image.Height);
 
                 e.Graphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
 
@@ -71,7 +71,7 @@ namespace BelvoTec
 
                 // The text area starts two margins right of the image and shares its top and
                 // height.
-                imageRect = new RectangleF(imageRect.Right + _MarginWidth * 2, imageRect.Y, e.ClipRectangle.Width - imageRect.Right - _MarginWidth * 3, imageRect.Height);
+                imageRect = new RectangleF(imageRect.Right + _MarginWidth * 2, imageRect.Y, ClientRectangle.Width - imageRect.Right - _MarginWidth * 3, imageRect.Height);
                 using (StringFormat fmt = new StringFormat())
                 {
                     fmt.Alignment = StringAlignment.Near;
@@ -91,7 +91,7 @@ namespace BelvoTec
 
                     e.Graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
 
-                    e.Graphics.DrawString("-", _Font, System.Drawing.Brushes.DarkSlateGray, e.ClipRectangle, fmt);
+                    e.Graphics.DrawString("-", _Font, System.Drawing.Brushes.DarkSlateGray, ClientRectangle, fmt);
                 }
             }
         }
