@@ -103,8 +103,7 @@ namespace BelvoTec
         //--------------------------------------------------------------------------------------     
         public Allevex_Piq_St_DeviceControl()
             {
-            // The worker starts at construction. Requests can be queued right away and are handled
-            // once the Start state has passed.
+            // The worker starts at construction. Requests can be queued right away.
             _DeviceControlThread      = new Thread(DeviceControlThread);
             _DeviceControlThread.Name = "DeviceControl";
             _DeviceControlThread.Start();
@@ -158,14 +157,14 @@ namespace BelvoTec
                     DeviceControlState state = _DeviceControlState;
                     switch (state)
                         {
-                        // The first pass only reports the disconnected state. A request taken on
-                        // this pass, such as an early ConnectDevice, is lost.
+                        // The first pass reports the disconnected state, then hands the request
+                        // taken on this pass, such as an early ConnectDevice, on to Disconnected.
                         case DeviceControlState.Start:
                             {
                             // formal state
                             BelvoTec_Application._Notifications.SetNotification("Device disconnected");
                             state = DeviceControlState.Disconnected;
-                            break;
+                            goto case DeviceControlState.Disconnected;
                             }
                         case DeviceControlState.Disconnected:
                             {

@@ -473,7 +473,7 @@ namespace BelvoTec
 
                         // The whole buffer is passed, and it has the same length as dataIndex
                         // after the CRC. The header is added by SendMessageToDevice.
-                        SendMessageToDevice(ref messageData, (uint)messageData.Length);
+                        error                               = SendMessageToDevice(ref messageData, (uint)messageData.Length);
 	                }
                 }
 	        }
@@ -526,7 +526,7 @@ namespace BelvoTec
                     message2->crc                       = Allevex_CsToolBox.Allevex_Ctb_LibCrc.Calc_Crc16(ref messageData, (uint)index);
                     index                               += sizeof(TS_PIQ_MESSAGE_END);
 
-                    SendMessageToDevice(ref messageData, (uint)messageData.Length);
+                    error                               = SendMessageToDevice(ref messageData, (uint)messageData.Length);
 	            }
 	        }
             else
@@ -567,7 +567,7 @@ namespace BelvoTec
                 // The body is copied only after the header CRC is computed, because the CRC reads
                 // only the header bytes.
                 System.Buffer.BlockCopy(message, 0, wrappedMessage, index, (int)length);
-                SendDataToDevice(ref wrappedMessage, (uint)wrappedMessage.Length);
+                error       = SendDataToDevice(ref wrappedMessage, (uint)wrappedMessage.Length);
                 // This records one Tx event with tag 0 per framed message, in addition to the
                 // byte-count event logged by SendDataToDevice.
                 AddDeviceTxEvent(0);
@@ -579,12 +579,13 @@ namespace BelvoTec
             return error;
         }
 
-        private void            SendDataToDevice(ref byte[] data, uint length)
+        private string          SendDataToDevice(ref byte[] data, uint length)
         {
-            _SerialInterface.Write(ref data, (int)length);
+            string      error   = _SerialInterface.Write(ref data, (int)length);
             // The count includes the 20-byte header.
             _TxTotalCount   += length;
             AddDeviceTxEvent((int)length);
+            return error;
         }
 
         /// <summary>

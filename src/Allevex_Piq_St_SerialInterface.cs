@@ -65,6 +65,8 @@ namespace BelvoTec
             catch (Exception)
             {
                 r = "Could not open serial port " + portName;
+                // The port that failed to open is released, so IsOpen reports false.
+                Close();
             }
 
             return r;
@@ -72,23 +74,32 @@ namespace BelvoTec
 
         /// <summary>
         /// Runs on a thread-pool thread owned by the port, not the caller's thread, so the handler
-        /// must marshal to any UI it touches.
+        /// must marshal to any UI it touches. Close may run on the caller's thread meanwhile, so
+        /// the port is taken from the sender, and a port closed meanwhile ends the call.
         /// </summary>
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            if (_SerialPort.BytesToRead > 0)
+            SerialPort serialPort = (SerialPort)sender;
+
+            try
             {
-                // Sized to the bytes buffered at this moment; Read may return fewer, which is why
-                // only the returned count is passed on.
-                byte[] data = new byte[_SerialPort.BytesToRead];
-                int bytes;
-
-                bytes = _SerialPort.Read(data, 0, data.Length);
-
-                if (bytes > 0)
+                if (serialPort.BytesToRead > 0)
                 {
-                    _Cb_ReceiveDataFromDevice(ref data, (uint)bytes);
+                    // Sized to the bytes buffered at this moment; Read may return fewer, which is
+                    // why only the returned count is passed on.
+                    byte[] data = new byte[serialPort.BytesToRead];
+                    int bytes;
+
+                    bytes = serialPort.Read(data, 0, data.Length);
+
+                    if (bytes > 0)
+                    {
+                        _Cb_ReceiveDataFromDevice(ref data, (uint)bytes);
+                    }
                 }
+            }
+            catch (InvalidOperationException)
+            {
             }
         }
 
@@ -104,8 +115,9 @@ namespace BelvoTec
                 }
                 catch (Exception)
                 {
-                    // A failed send drops the port and returns null like a successful one;
-                    // afterwards IsOpen reports false and further writes do nothing.
+                    // A failed send drops the port and returns the failure text; afterwards
+                    // IsOpen reports false and further writes do nothing.
+                    r = "Could not write to serial port " + _PortName;
                     Close();
                 }
             }

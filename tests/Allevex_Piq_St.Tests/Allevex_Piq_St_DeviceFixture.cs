@@ -21,14 +21,7 @@ namespace BelvoTec.Tests
 
         public Allevex_Piq_St_DeviceFixture()
         {
-            ProcessStartInfo startInfo = new ProcessStartInfo("python3", "\"" + Path.Combine(RepositoryFolder, "stubs", "pulseiq_device.py") + "\" " + PortName);
-            startInfo.UseShellExecute = false;
-            startInfo.RedirectStandardOutput = true;
-            _Device = Process.Start(startInfo);
-            Assert.StartsWith("ready", _Device.StandardOutput.ReadLine());
-
-            // The worker's first pass drops any request, so connect only once it is Disconnected.
-            WaitFor(() => BelvoTec_Application._DeviceControl.GetControlState() == DeviceControlState.Disconnected);
+            _Device = StartDevice(PortName);
             BelvoTec_Application._DeviceControl.ConnectDevice(PortName);
             WaitFor(() => BelvoTec_Application._DeviceControl.GetControlState() == DeviceControlState.Connected);
         }
@@ -40,6 +33,17 @@ namespace BelvoTec.Tests
             _Device.Kill();
             _Device.WaitForExit();
             File.Delete(PortName);
+        }
+
+        /// <summary>Starts a device stand-in on the link portName and waits until it is ready.</summary>
+        public static Process StartDevice(string portName)
+        {
+            ProcessStartInfo startInfo = new ProcessStartInfo("python3", "\"" + Path.Combine(RepositoryFolder, "stubs", "pulseiq_device.py") + "\" " + portName);
+            startInfo.UseShellExecute = false;
+            startInfo.RedirectStandardOutput = true;
+            Process device = Process.Start(startInfo);
+            Assert.StartsWith("ready", device.StandardOutput.ReadLine());
+            return device;
         }
 
         public static void WaitFor(Func<bool> condition, int timeoutMs = 5000)

@@ -220,6 +220,22 @@ namespace BelvoTec.Tests
         }
 
         [Fact]
+        public void Request_ToADeviceThatWentAway_IsReportedAsFailed()
+        {
+            const string portName = "/dev/ttyUSB_PIQ_LOST";
+            System.Diagnostics.Process device = Allevex_Piq_St_DeviceFixture.StartDevice(portName);
+            Allevex_Piq_St_DeviceIo deviceIo = new Allevex_Piq_St_DeviceIo();
+            Assert.Null(deviceIo.Open(portName));
+            device.Kill();
+            device.WaitForExit();
+
+            Assert.Equal("Could not write to serial port " + portName, deviceIo.IssueCommonRequest(DeviceIoCommonRequest.QueryServiceData));
+            Assert.False(deviceIo.IsOpen());
+            deviceIo.Close();
+            File.Delete(portName);
+        }
+
+        [Fact]
         public void Disconnect_ClosesThePort_AndReportsIt()
         {
             Control.DisconnectDevice();
