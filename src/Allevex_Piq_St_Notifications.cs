@@ -51,13 +51,14 @@ namespace BelvoTec
             _DataAccessMutex.ReleaseMutex();
         }
 
-        // Return synchronized notifications.
+        // Return a copy taken under the lock, so the caller can read it while other threads
+        // add or clear notifications.
         public List<string> GetNotifications()
         {
             List<string> notifications;
             _DataAccessMutex.WaitOne();
 
-            notifications = _Notifications;
+            notifications = new List<string>(_Notifications);
 
             _DataAccessMutex.ReleaseMutex();
 

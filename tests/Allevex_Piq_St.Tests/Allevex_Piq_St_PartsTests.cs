@@ -72,7 +72,7 @@ namespace BelvoTec.Tests
         }
 
         [Fact]
-        public void Notifications_KeepTheLast100_AndAppendNeedsAnEntry()
+        public void Notifications_KeepTheLast100_AndAppendNeedsAnEntry_AndAreHandedOutAsACopy()
         {
             Allevex_Piq_St_Notifications notifications = new Allevex_Piq_St_Notifications();
 
@@ -86,6 +86,8 @@ namespace BelvoTec.Tests
             notifications.AppendNotification(" succeeded");
 
             List<string> entries = notifications.GetNotifications();
+            // What was handed out stays as it was while other threads go on adding.
+            notifications.SetNotification("entry 105");
             Assert.Equal(100, entries.Count);
             Assert.EndsWith(" entry 5", entries[0]);
             Assert.EndsWith(" entry 104 succeeded", entries[99]);
