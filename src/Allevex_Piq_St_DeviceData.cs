@@ -559,12 +559,12 @@ namespace BelvoTec
             _DataAccessMutex.WaitOne();
 
                 // The new objects start with timestamp 0, so a Get right after Reset measures age
-                // from stamp 0 rather than from a real update. _DeviceConfiguration is not
-                // replaced here, so the configuration text survives Reset.
+                // from stamp 0 rather than from a real update.
                 _DeviceInformation = new DeviceInformation();
                 _EncoderData = new EncoderData();
                 _ServiceData = new ServiceData();
                 _EventLog = new EventLog();
+                _DeviceConfiguration = new DeviceConfiguration();
 
             _DataAccessMutex.ReleaseMutex();
             }

@@ -71,7 +71,7 @@ namespace BelvoTec
 			);
 			xmlTextWriter.WriteElementString ("Author", Environment.UserName);
 			xmlTextWriter.WriteElementString ("LastAuthor", Environment.UserName);
-			xmlTextWriter.WriteElementString ("Created", DateTime.Now.ToString ("u"));
+			xmlTextWriter.WriteElementString ("Created", DateTime.UtcNow.ToString ("u"));
 			xmlTextWriter.WriteElementString ("Version", "1.00");
 			xmlTextWriter.WriteEndElement ();
 			
@@ -1195,51 +1195,57 @@ namespace BelvoTec
 		
 		public void CreateReport (string reportFile, Allevex_Piq_St_DeviceData.ServiceData serviceData, Allevex_Piq_St_DeviceData.DeviceConfiguration deviceConfiguration, Allevex_Piq_St_DeviceData.EventLog eventLog)
 		{
-			// The writer owns the file until Close at the end. Every header call has to be matched
-			// by its footer before that.
+			// The writer owns the file until Close at the end, which runs even when writing throws.
+			// Every header call has to be matched by its footer before that.
 			XmlTextWriter xmlTextWriter = new XmlTextWriter (reportFile, Encoding.UTF8);
-			xmlTextWriter.Formatting = Formatting.Indented;
-			WriteExcelFileHeader (ref xmlTextWriter);
-			// Arguments are 250 rows, 100 columns, and two columns 300 wide for label and value.
-			WriteExcelWorksheetHeader (ref xmlTextWriter, "General Information", 250, 100, 300, 300);
-			WriteGeneralInformation (ref xmlTextWriter);
-			// With no arguments this writes an empty row, which serves as a spacer between blocks.
-			WriteExcelBlockData (ref xmlTextWriter);
-			WriteDeviceCharasteristics (ref xmlTextWriter, ref serviceData);
-			WriteExcelBlockData (ref xmlTextWriter);
-			WriteFirmwareCharasteristics (ref xmlTextWriter, ref serviceData);
-			WriteExcelWorksheetFooter (ref xmlTextWriter);
-			WriteExcelWorksheetHeader (ref xmlTextWriter, "Device Data", 250, 100, 300, 300);
-			WriteSystemData (ref xmlTextWriter, ref serviceData);
-			WriteExcelBlockData (ref xmlTextWriter);
-			WritePositionData (ref xmlTextWriter, ref serviceData);
-			WriteExcelWorksheetFooter (ref xmlTextWriter);
-			WriteExcelWorksheetHeader (ref xmlTextWriter, "Fault Monitoring", 250, 100, 300, 300);
-			WriteFaultMonitoring (ref xmlTextWriter, ref serviceData);
-			WriteExcelBlockData (ref xmlTextWriter);
-			WriteElectronicFaultMonitoring (ref xmlTextWriter, ref serviceData);
-			WriteExcelBlockData (ref xmlTextWriter);
-			WriteCouplingSlipFaultMonitoring (ref xmlTextWriter, ref serviceData);
-			WriteExcelBlockData (ref xmlTextWriter);
-			WriteCableFaultMonitoring (ref xmlTextWriter, ref serviceData);
-			WriteExcelBlockData (ref xmlTextWriter);
-			WriteTemperatureFaultMonitoring (ref xmlTextWriter, ref serviceData);
-			WriteExcelBlockData (ref xmlTextWriter);
-			WriteExcelWorksheetFooter (ref xmlTextWriter);
-			// Five columns: counter, time stamp, identifier and level at 100 each, and description
-			// at 600.
-			WriteExcelWorksheetHeader (ref xmlTextWriter, "Event Log", 250, 100, 100, 100, 100, 100, 600);
-			WriteEventLog (ref xmlTextWriter, ref eventLog);
-			WriteExcelWorksheetFooter (ref xmlTextWriter);
-			WriteExcelWorksheetHeader (ref xmlTextWriter, "Life Cycle Data", 250, 100, 300, 300);
-			WriteLifeCycleData (ref xmlTextWriter, ref serviceData);
-			WriteExcelWorksheetFooter (ref xmlTextWriter);
-			WriteExcelWorksheetHeader (ref xmlTextWriter, "Device Configuration", 250, 100, 300, 300);
-			WriteDeviceConfiguration (ref xmlTextWriter, ref serviceData, ref deviceConfiguration);
-			WriteExcelWorksheetFooter (ref xmlTextWriter);
-			// Closes the Workbook. It must come after the last worksheet footer.
-			WriteExcelFileFooter (ref xmlTextWriter);
-			xmlTextWriter.Close ();
+			try
+			{
+				xmlTextWriter.Formatting = Formatting.Indented;
+				WriteExcelFileHeader (ref xmlTextWriter);
+				// Arguments are 250 rows, 100 columns, and two columns 300 wide for label and value.
+				WriteExcelWorksheetHeader (ref xmlTextWriter, "General Information", 250, 100, 300, 300);
+				WriteGeneralInformation (ref xmlTextWriter);
+				// With no arguments this writes an empty row, which serves as a spacer between blocks.
+				WriteExcelBlockData (ref xmlTextWriter);
+				WriteDeviceCharasteristics (ref xmlTextWriter, ref serviceData);
+				WriteExcelBlockData (ref xmlTextWriter);
+				WriteFirmwareCharasteristics (ref xmlTextWriter, ref serviceData);
+				WriteExcelWorksheetFooter (ref xmlTextWriter);
+				WriteExcelWorksheetHeader (ref xmlTextWriter, "Device Data", 250, 100, 300, 300);
+				WriteSystemData (ref xmlTextWriter, ref serviceData);
+				WriteExcelBlockData (ref xmlTextWriter);
+				WritePositionData (ref xmlTextWriter, ref serviceData);
+				WriteExcelWorksheetFooter (ref xmlTextWriter);
+				WriteExcelWorksheetHeader (ref xmlTextWriter, "Fault Monitoring", 250, 100, 300, 300);
+				WriteFaultMonitoring (ref xmlTextWriter, ref serviceData);
+				WriteExcelBlockData (ref xmlTextWriter);
+				WriteElectronicFaultMonitoring (ref xmlTextWriter, ref serviceData);
+				WriteExcelBlockData (ref xmlTextWriter);
+				WriteCouplingSlipFaultMonitoring (ref xmlTextWriter, ref serviceData);
+				WriteExcelBlockData (ref xmlTextWriter);
+				WriteCableFaultMonitoring (ref xmlTextWriter, ref serviceData);
+				WriteExcelBlockData (ref xmlTextWriter);
+				WriteTemperatureFaultMonitoring (ref xmlTextWriter, ref serviceData);
+				WriteExcelBlockData (ref xmlTextWriter);
+				WriteExcelWorksheetFooter (ref xmlTextWriter);
+				// Five columns: counter, time stamp, identifier and level at 100 each, and description
+				// at 600.
+				WriteExcelWorksheetHeader (ref xmlTextWriter, "Event Log", 250, 100, 100, 100, 100, 100, 600);
+				WriteEventLog (ref xmlTextWriter, ref eventLog);
+				WriteExcelWorksheetFooter (ref xmlTextWriter);
+				WriteExcelWorksheetHeader (ref xmlTextWriter, "Life Cycle Data", 250, 100, 300, 300);
+				WriteLifeCycleData (ref xmlTextWriter, ref serviceData);
+				WriteExcelWorksheetFooter (ref xmlTextWriter);
+				WriteExcelWorksheetHeader (ref xmlTextWriter, "Device Configuration", 250, 100, 300, 300);
+				WriteDeviceConfiguration (ref xmlTextWriter, ref serviceData, ref deviceConfiguration);
+				WriteExcelWorksheetFooter (ref xmlTextWriter);
+				// Closes the Workbook. It must come after the last worksheet footer.
+				WriteExcelFileFooter (ref xmlTextWriter);
+			}
+			finally
+			{
+				xmlTextWriter.Close ();
+			}
 		}
 	}
 }
