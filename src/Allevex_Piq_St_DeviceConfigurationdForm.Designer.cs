@@ -49,7 +49,7 @@ namespace BelvoTec
             // 
             // button_SendToDevice
             // 
-            this.button_SendToDevice.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.button_SendToDevice.DialogResult = System.Windows.Forms.DialogResult.None;
             this.button_SendToDevice.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F, System.Drawing.FontStyle.Bold);
             this.button_SendToDevice.Location = new System.Drawing.Point(631, 416);
             this.button_SendToDevice.Name = "button_SendToDevice";

@@ -225,7 +225,6 @@ namespace BelvoTec
             if (!UInt32.TryParse(textBox_PulsesPerRevolution.Text, out pulsesPerRevolution))
             {
                 MessageBox.Show("Pulses-Per-Revolution must be a number between 1 and 20000!", this.Text);
-                this.DialogResult = DialogResult.None;
                 return;
             }
             // Clamps the parsed value to 1..20000, the range the tooltip promises; e.g. 0 becomes
@@ -272,6 +271,8 @@ namespace BelvoTec
             Thread.Sleep(100);
             BelvoTec_Application._DeviceControl.QueryServiceData();
             Thread.Sleep(100);
+            // The button carries no DialogResult, so the dialog closes here and not on a refusal.
+            this.DialogResult = DialogResult.OK;
         }
         #endregion 
         #endregion

@@ -96,18 +96,33 @@ namespace BelvoTec.Tests
             using (Allevex_Piq_St_DeviceConfigurationdForm form = new Allevex_Piq_St_DeviceConfigurationdForm(1024, Allevex_Piq_St_DeviceData.Phasing.AleadingB,
                 Allevex_Piq_St_DeviceData.ZGating.ZatAB_10, Allevex_Piq_St_DeviceData.ZPolarity.StandardActiveHigh, Allevex_Piq_St_DeviceData.OutputVoltage.Ttl))
             {
-                form.Show();
-                Control<TextBox>(form, "textBox_PulsesPerRevolution").Text = "-5";
+                int closings = 0, closingsAfterSend = -1;
+                form.FormClosing += (sender, e) => closings++;
+                System.Windows.Forms.Timer send = new System.Windows.Forms.Timer { Interval = 100 }, answer = new System.Windows.Forms.Timer { Interval = 200 };
+                // Sends "-5" from the modal dialog, as the window shows it, then closes it.
+                send.Tick += (sender, e) =>
+                {
+                    send.Stop();
+                    try
+                    {
+                        Control<TextBox>(form, "textBox_PulsesPerRevolution").Text = "-5";
+                        Control<Button>(form, "button_SendToDevice").PerformClick();
+                        closingsAfterSend = closings;
+                    }
+                    finally
+                    {
+                        form.Close();
+                    }
+                };
                 // Answers the message box that the refusal shows.
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-                timer.Tick += (sender, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList()) open.Close(); };
-                timer.Start();
+                answer.Tick += (sender, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList()) open.Close(); };
+                send.Start();
+                answer.Start();
 
-                Control<Button>(form, "button_SendToDevice").PerformClick();
+                form.ShowDialog();
 
-                timer.Stop();
-                Assert.Equal(DialogResult.None, form.DialogResult);
-                form.Close();
+                answer.Stop();
+                Assert.Equal(0, closingsAfterSend);
             }
         }
 
