@@ -831,6 +831,9 @@ namespace BelvoTec
                 // The lock is taken only after validation, so rejected input never blocks readers.
                 _DataAccessMutex.WaitOne();
 
+                // A new instance takes the log, so one handed out earlier never changes under its
+                // reader, whose count and arrays stay a matching set.
+                _EventLog = new EventLog();
                 _EventLog.timestamp = Allevex_Ctb_LibTime.GetStampMs();
                 _EventLog.updateCounter = updateCounter;
                 _EventLog.nrOfEvents = nrOfEvents;
@@ -850,9 +853,8 @@ namespace BelvoTec
             {
             _DataAccessMutex.WaitOne();
 
-                // The stored EventLog instance is returned, so a later SetEventLog swaps its
-                // arrays and counters under the caller. The arrays read earlier stay the old ones,
-                // but nrOfEvents can then refer to the newer set.
+                // The stored EventLog instance is returned; a later SetEventLog stores a new one
+                // and leaves this one as it is.
                 eventLog = _EventLog;
                 int age_ms = Allevex_Ctb_LibTime.CalcAgeMs( _EventLog.timestamp );
 

@@ -94,7 +94,7 @@ namespace BelvoTec.Tests
         }
 
         [Fact]
-        public void SetEventLog_RefusesArraysThatDoNotMatchTheCount()
+        public void SetEventLog_RefusesArraysThatDoNotMatchTheCount_AndLeavesAHandedOutLogAsItWas()
         {
             Allevex_Piq_St_DeviceData deviceData = new Allevex_Piq_St_DeviceData();
 
@@ -103,6 +103,11 @@ namespace BelvoTec.Tests
             Allevex_Piq_St_DeviceData.EventLog eventLog = null;
             // Nothing was stored, so the log still carries stamp 0 and reads as old.
             Assert.True(deviceData.GetEventLog(ref eventLog) > 1000);
+            Assert.Equal(0, eventLog.nrOfEvents);
+            Assert.Equal(0u, eventLog.updateCounter);
+
+            // A log handed out stays as it was when the next one is stored.
+            deviceData.SetEventLog(10, 1, new uint[] { 1 }, new Allevex_Piq_St_DeviceData.LogEventType[1], new Allevex_Piq_St_DeviceData.LogEventLevel[1], new uint[1]);
             Assert.Equal(0, eventLog.nrOfEvents);
             Assert.Equal(0u, eventLog.updateCounter);
         }
