@@ -15,16 +15,12 @@ namespace BelvoTec
 		}
 		void buttonExit_Click(object sender, System.EventArgs e)
 		{
-			Allevex_Piq_St_MainForm curForm = (Allevex_Piq_St_MainForm)this;
-
-			curForm.Close();
+			this.Close();
 		}
 		void button_RebootDevice_Click(object sender, System.EventArgs e)
 		{
-			Allevex_Piq_St_MainForm curForm = (Allevex_Piq_St_MainForm)this;
-
 			BelvoTec_Application._DeviceControl.RebootDevice();
-			curForm.UpdateFormData();
+			this.UpdateFormData();
 		}
 		void pictureIoMonitor_paint(object sender, PaintEventArgs e)
 		{
@@ -48,7 +44,7 @@ namespace BelvoTec
 			// The strip scrolls 1 px per 15 ms of elapsed time, and the leftover milliseconds are
 			// kept for the next paint so that slow or uneven repaints do not lose time. For
 			// example, an accumulated age of 40 ms gives OffsetX 2 and carries 10 ms forward.
-			int OffsetX = (this._TsIoAgeMs * 1) / 15;
+			int OffsetX = this._TsIoAgeMs / 15;
 			this._TsIoAgeMs -= (OffsetX * 15);
 			// Events are placed using the tick value from before this paint's advance, so an event
 			// at the current tick is drawn at x = 0 and older events lie further right.
@@ -85,10 +81,8 @@ namespace BelvoTec
 		}
 		void button_UploadFirmware_Click(object sender, System.EventArgs e)
 		{
-			Allevex_Piq_St_MainForm curForm = (Allevex_Piq_St_MainForm)this;
-
 			Allevex_Piq_St_FirmwareDataUploadForm FormFirmwareDataUpload = new Allevex_Piq_St_FirmwareDataUploadForm(this._FirmwareFile);
-			if(DialogResult.OK == FormFirmwareDataUpload.ShowDialog(curForm))
+			if(DialogResult.OK == FormFirmwareDataUpload.ShowDialog(this))
 			{
 				this._FirmwareFile = FormFirmwareDataUpload._FirmwareFile;
 				BelvoTec_Application._DeviceControl.UploadFirmware(this._FirmwareFile);
@@ -206,7 +200,6 @@ namespace BelvoTec
 		}
 		void label_FaultMonitoring_MouseClick(object sender, DataGridView dataGridView, MouseEventArgs e)
 		{
-			Label label = (Label)sender;
 			UInt32 errorMaskCancellable = 0;
 			UInt32 errorMaskCancellableResettable = 0;
 			// Every row in the grid contributes its bit, whatever the row's state. ClearError
@@ -321,9 +314,9 @@ namespace BelvoTec
 		}
 		void comboBox_OutputType_SelectionChangeCommitted(object sender, System.EventArgs e)
 		{
-			Allevex_Piq_St_DeviceData.OutputType selectedOutputType = (Allevex_Piq_St_DeviceData.OutputType)(int)comboBox_OutputType.GetReferenceValue(comboBox_OutputType.SelectedIndex);
-			// A value of 0 is never sent to the device.
-			if((int)selectedOutputType != 0) {
+			Allevex_Piq_St_DeviceData.OutputType selectedOutputType = (Allevex_Piq_St_DeviceData.OutputType)comboBox_OutputType.GetReferenceValue(comboBox_OutputType.SelectedIndex);
+			// Undefined is never sent to the device.
+			if(selectedOutputType != Allevex_Piq_St_DeviceData.OutputType.Undefined) {
 				BelvoTec_Application._DeviceControl.SetOutputType(selectedOutputType);
 				System.Threading.Thread.Sleep(100);
 				BelvoTec_Application._DeviceControl.QueryServiceData();
@@ -334,7 +327,7 @@ namespace BelvoTec
 		void button_ClearAllFaults_Click(object sender, System.EventArgs e)
 		{
 			// Setting all 32 bits clears every fault in one command.
-			BelvoTec_Application._DeviceControl.ClearError((UInt32)0xffffffff);
+			BelvoTec_Application._DeviceControl.ClearError(0xffffffff);
 		}
 		void button_ClearAllFaults_2_Click(object sender, System.EventArgs e)
 		{
@@ -347,11 +340,10 @@ namespace BelvoTec
 			if(Type.GetType("Mono.Runtime") != null)
 				System.Diagnostics.Process.Start("xdg-open", "http://www.encoder-vendor.example");
 			else
-            System.Diagnostics.Process.Start("http://www.encoder-vendor.example");
+				System.Diagnostics.Process.Start("http://www.encoder-vendor.example");
 		}
 		void button_ConfigureDevice_Click(object sender, System.EventArgs e)
 		{
-			Allevex_Piq_St_MainForm curForm = (Allevex_Piq_St_MainForm)this;
 			BelvoTec_Application._DeviceControl.QueryServiceData();
 			System.Threading.Thread.Sleep(100);
 			try {
@@ -364,7 +356,7 @@ namespace BelvoTec
 					// speed is 0. Otherwise polling continues until the timeout.
 					if(BelvoTec_Application._DeviceData.GetServiceData(ref serviceData) < 1000 && serviceData.encoder_programmableUnit && serviceData.encoder_circularSpeed_hrpm == 0) {
 						Allevex_Piq_St_DeviceConfigurationdForm FormDeviceConfiguration = new Allevex_Piq_St_DeviceConfigurationdForm(serviceData.encoder_pulsesPerRevolution, serviceData.encoder_phasing, serviceData.encoder_zGating, serviceData.encoder_zPolarity, serviceData.encoder_outputVoltage);
-						FormDeviceConfiguration.ShowDialog(curForm);
+						FormDeviceConfiguration.ShowDialog(this);
 						return;
 					}
 				} while(Allevex_Ctb_LibTime.CalcAgeMs(TsTimeout) < 1000);

@@ -430,9 +430,6 @@ namespace BelvoTec
         {
             String strTitle = this.Text;
 
-            // myFileVersionInfo is not used. The title is built from the application data values
-            // instead.
-            FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetExecutingAssembly().Location);
             strTitle += " - " + Allevex_Piq_St_ApplicationData.ModuleVersion();
             strTitle += " - " + Allevex_Piq_St_ApplicationData.ModuleDate;
 
