@@ -500,8 +500,8 @@ namespace BelvoTec
                     int                                 index               = 0;
 
                     TS_PIQ_MESSAGE_START*               message             = (TS_PIQ_MESSAGE_START*)(p + index);
-                    message->identifier                 = 100;
-                    message->revision                   = 1;
+                    message->identifier                 = D_PIQ_MESSAGE_HOST_100_SET_DEVICE_CONFIGURATION_IDENTIFIER;
+                    message->revision                   = D_PIQ_MESSAGE_HOST_100_SET_DEVICE_CONFIGURATION_REVISION;
                     index                               += sizeof(TS_PIQ_MESSAGE_START);
 
                     TS_PIQ_MESSAGE_HOST_100_SET_DEVICE_CONFIGURATION*   message1            = (TS_PIQ_MESSAGE_HOST_100_SET_DEVICE_CONFIGURATION*)(p + index);
@@ -550,10 +550,10 @@ namespace BelvoTec
 	            fixed (byte* p = wrappedMessage)
 	            {
                     TS_PIQ_MESSAGE_HEADER*              header          = (TS_PIQ_MESSAGE_HEADER*)(p + index);
-                    header->syncMagic1                  = (byte)0x5A;
-                    header->syncMagic2                  = (byte)0xA5;
-                    header->syncMagic3                  = (byte)0x5A;
-                    header->syncMagic4                  = (byte)0xA5;
+                    header->syncMagic1                  = 0x5A;
+                    header->syncMagic2                  = 0xA5;
+                    header->syncMagic3                  = 0x5A;
+                    header->syncMagic4                  = 0xA5;
                     // The receiver rejects any header whose length field is not exactly 20.
                     header->length                      = (ushort)sizeof( TS_PIQ_MESSAGE_HEADER);
                     header->revision                    = D_PIQ_MESSAGE_HEADER_REVISION;
@@ -649,28 +649,28 @@ namespace BelvoTec
                         // mismatching byte is discarded and is not retried as a first sync byte.
                         if (_RxData_DataReceptionIndex == 1)
                         {
-                            if (value != (byte)0x5A)
+                            if (value != 0x5A)
                             {
                                 _RxData_DataReceptionIndex                              = 0;
                             }
                         }
                         else if (_RxData_DataReceptionIndex == 2)
                         {
-                            if (value != (byte)0xA5)
+                            if (value != 0xA5)
                             {
                                 _RxData_DataReceptionIndex                              = 0;
                             }
                         }
                         else if (_RxData_DataReceptionIndex == 3)
                         {
-                            if (value != (byte)0x5A)
+                            if (value != 0x5A)
                             {
                                 _RxData_DataReceptionIndex                              = 0;
                             }
                         }
                         else if (_RxData_DataReceptionIndex == 4)
                         {
-                            if (value != (byte)0xA5)
+                            if (value != 0xA5)
                             {
                                 _RxData_DataReceptionIndex                              = 0;
                             }
@@ -691,7 +691,7 @@ namespace BelvoTec
                                 _RxData_DataReceptionIndex                              = 0;
                             }
                         }
-                        else if (_RxData_DataReceptionIndex == (ushort)sizeof(TS_PIQ_MESSAGE_HEADER))
+                        else if (_RxData_DataReceptionIndex == sizeof(TS_PIQ_MESSAGE_HEADER))
                         {
                             // The header CRC is checked over the first 18 stored bytes, the same
                             // span the sender covers.
