@@ -39,10 +39,10 @@ namespace BelvoTec
             comboBox_ZPolarity.Reset();
             comboBox_ZPolarity._Font = new Font("Microsoft Sans Serif", 10, FontStyle.Bold);
             comboBox_ZPolarity.Reset();
-            // The uint passed to AddItem is the reference value that is later cast back to the
-            // enum on send. It must stay equal to the enum's underlying value.
-            comboBox_ZPolarity.AddItem( BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZPolarity_StandardHigh, "Standard High", 1u );
-            comboBox_ZPolarity.AddItem( BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZPolarity_InvertedLow, "Inverted Low", 2u );
+            // The value passed to AddItem is the enum's own value, which is cast back to the enum
+            // on send.
+            comboBox_ZPolarity.AddItem( BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZPolarity_StandardHigh, "Standard High", (UInt32)Allevex_Piq_St_DeviceData.ZPolarity.StandardActiveHigh );
+            comboBox_ZPolarity.AddItem( BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZPolarity_InvertedLow, "Inverted Low", (UInt32)Allevex_Piq_St_DeviceData.ZPolarity.InvertedActiveLow );
             switch( zPolarity )
             {
                 // The list order is Standard High, then Inverted Low, so index 0 and index 1 must
@@ -84,13 +84,12 @@ namespace BelvoTec
             {   
                 case 0:
                 {   
-                    // The reference values are not in display order, for example AB 00 maps to 4
-                    // and AB 10 maps to 1. The display order must match the SelectedIndex mapping
+                    // The display order, not the enum order, must match the SelectedIndex mapping
                     // in the switch below and in comboBox_ZIndex_SelectionChangeCommitted.
-                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatABis00, "Z at AB is 00", 4u);
-                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatABis01, "Z at AB is 01", 3u);
-                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatABis10, "Z at AB is 10", 1u);
-                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatABis11, "Z at AB is 11", 2u);
+                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatABis00, "Z at AB is 00", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatAB_00);
+                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatABis01, "Z at AB is 01", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatAB_01);
+                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatABis10, "Z at AB is 10", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatAB_10);
+                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatABis11, "Z at AB is 11", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatAB_11);
                     // This switch has no default, so the selection stays at its post-Reset state
                     // if zGating falls outside this group. That cannot happen, because the group
                     // was picked from zGating itself.
@@ -105,10 +104,10 @@ namespace BelvoTec
                 }
                 case 1:
                 {   
-                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatAis0, "Z at A is 0", 6u);
-                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatAis1, "Z at A is 1", 5u);
-                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatBis0, "Z at B is 0", 8u);
-                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatBis1, "Z at B is 1", 7u);
+                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatAis0, "Z at A is 0", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatA_0);
+                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatAis1, "Z at A is 1", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatA_1);
+                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatBis0, "Z at B is 0", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatB_0);
+                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatBis1, "Z at B is 1", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatB_1);
                     switch (zGating)
                     {
                         case Allevex_Piq_St_DeviceData.ZGating.ZatA_0: comboBox_ZGating.SelectedIndex = 0; break;
@@ -120,8 +119,8 @@ namespace BelvoTec
                 }
                 case 2:
                 {   
-                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatA, "Z at A", 10u);
-                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatB, "Z at B", 9u);
+                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatA, "Z at A", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatA);
+                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatB, "Z at B", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatB);
                     switch (zGating)
                     {
                         case Allevex_Piq_St_DeviceData.ZGating.ZatA: comboBox_ZGating.SelectedIndex = 0; break;
@@ -138,8 +137,8 @@ namespace BelvoTec
 
             comboBox_Phasing.Reset();
             comboBox_Phasing._Font = new Font("Microsoft Sans Serif", 10, FontStyle.Bold);
-            comboBox_Phasing.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_Phasing_AleadingB, "A leading B", 1u);
-            comboBox_Phasing.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_Phasing_BleadingA, "B leading A", 2u);
+            comboBox_Phasing.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_Phasing_AleadingB, "A leading B", (UInt32)Allevex_Piq_St_DeviceData.Phasing.AleadingB);
+            comboBox_Phasing.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_Phasing_BleadingA, "B leading A", (UInt32)Allevex_Piq_St_DeviceData.Phasing.BleadingA);
             switch (phasing)
             {
                 case Allevex_Piq_St_DeviceData.Phasing.AleadingB: comboBox_Phasing.SelectedIndex = 0; break;
@@ -149,8 +148,8 @@ namespace BelvoTec
 
             comboBox_OutputVoltage.Reset();
             comboBox_OutputVoltage._Font = new Font("Microsoft Sans Serif", 10, FontStyle.Bold);
-            comboBox_OutputVoltage.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_OutputVoltage_Ttl, "TTL", 1u);
-            comboBox_OutputVoltage.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_OutputVoltage_Htl, "HTL", 2u);
+            comboBox_OutputVoltage.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_OutputVoltage_Ttl, "TTL", (UInt32)Allevex_Piq_St_DeviceData.OutputVoltage.Ttl);
+            comboBox_OutputVoltage.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_OutputVoltage_Htl, "HTL", (UInt32)Allevex_Piq_St_DeviceData.OutputVoltage.Htl);
             switch (outputVoltage)
             {
                 case Allevex_Piq_St_DeviceData.OutputVoltage.Ttl: comboBox_OutputVoltage.SelectedIndex = 0; break;
@@ -177,26 +176,26 @@ namespace BelvoTec
             {
                 case 0:
                     {
-                        comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatABis00, "Z at AB is 00", 4u);
-                        comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatABis01, "Z at AB is 01", 3u);
-                        comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatABis10, "Z at AB is 10", 1u);
-                        comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatABis11, "Z at AB is 11", 2u);
+                        comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatABis00, "Z at AB is 00", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatAB_00);
+                        comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatABis01, "Z at AB is 01", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatAB_01);
+                        comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatABis10, "Z at AB is 10", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatAB_10);
+                        comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatABis11, "Z at AB is 11", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatAB_11);
                         comboBox_ZGating.SelectedIndex = 0;
                     break;
                     }
                 case 1:
                 {   
-                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatAis0, "Z at A is 0", 6u);
-                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatAis1, "Z at A is 1", 5u);
-                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatBis0, "Z at B is 0", 8u);
-                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatBis1, "Z at B is 1", 7u);
+                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatAis0, "Z at A is 0", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatA_0);
+                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatAis1, "Z at A is 1", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatA_1);
+                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatBis0, "Z at B is 0", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatB_0);
+                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatBis1, "Z at B is 1", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatB_1);
                         comboBox_ZGating.SelectedIndex = 0;
                     break;
                 }
                 case 2:
                 {   
-                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatA, "Z at A", 10u);
-                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatB, "Z at B", 9u);
+                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatA, "Z at A", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatA);
+                    comboBox_ZGating.AddItem(BelvoTec.Properties.Resources.Allevex_Piq_St_MainForm_ZGating_ZatB, "Z at B", (UInt32)Allevex_Piq_St_DeviceData.ZGating.ZatB);
                     comboBox_ZGating.SelectedIndex = 0;
                     break;
                 }
@@ -237,8 +236,7 @@ namespace BelvoTec
                 BelvoTec_Application._DeviceControl.SetPulsesPerRevolution( pulsesPerRevolution );
             }
 
-            // The enum is cast from the reference value given to AddItem, so the 1u/2u values in
-            // the constructor must match the Phasing enum's underlying values. With SelectedIndex
+            // The enum is cast back from the reference value given to AddItem. With SelectedIndex
             // -1 the result depends on GetReferenceValue, which is not guarded here.
             Allevex_Piq_St_DeviceData.Phasing phasing = (Allevex_Piq_St_DeviceData.Phasing)comboBox_Phasing.GetReferenceValue(comboBox_Phasing.SelectedIndex );
             if (phasing != _Phasing)
