@@ -334,22 +334,17 @@ namespace BelvoTec
 		{
 			// Incremented before use so the row index is 1-based and one past the previous row.
 			_RowNr++;
-						
-			string xmlStyle = _XmlStyleBlockHeader;
-			
-			ushort multiline = 1;
 			xmlTextWriter.WriteStartElement ("Row");
 			xmlTextWriter.WriteAttributeString ("ss", "AutoFitHeight", null, "1");
 			xmlTextWriter.WriteAttributeString ("ss", "Index", null, _RowNr.ToString ());
-			// The multiplier is fixed at 1, so the header height is always 18.
-			xmlTextWriter.WriteAttributeString ("ss", "Height", null, (18 * multiline).ToString ());
+			xmlTextWriter.WriteAttributeString ("ss", "Height", null, "18");
 			
 			xmlTextWriter.WriteStartElement ("Cell");
 			xmlTextWriter.WriteAttributeString ("ss", "Index", null, "1");
 			// MergeAcross counts the extra columns covered. A value of 1 spans two columns, and
 			// the event log passes 4 to span its five columns.
 			xmlTextWriter.WriteAttributeString ("ss", "MergeAcross", null, mergeColumns.ToString ());
-			xmlTextWriter.WriteAttributeString ("ss", "StyleID", null, xmlStyle);
+			xmlTextWriter.WriteAttributeString ("ss", "StyleID", null, _XmlStyleBlockHeader);
 			xmlTextWriter.WriteStartElement ("Data");
 			xmlTextWriter.WriteAttributeString ("ss", "Type", null, "String");
 			xmlTextWriter.WriteString (headerText);
@@ -385,14 +380,13 @@ namespace BelvoTec
 				else
 				{
 					cellIndex++;
-					string xmlData = arguments[u];
 					
 					xmlTextWriter.WriteStartElement ("Cell");
 					xmlTextWriter.WriteAttributeString ("ss", "Index", null, cellIndex.ToString ());
 					xmlTextWriter.WriteAttributeString ("ss", "StyleID", null, xmlStyle);
 					xmlTextWriter.WriteStartElement ("Data");
 					xmlTextWriter.WriteAttributeString ("ss", "Type", null, "String");
-					xmlTextWriter.WriteString (xmlData);
+					xmlTextWriter.WriteString (arguments[u]);
 					xmlTextWriter.WriteEndElement ();
 					xmlTextWriter.WriteEndElement ();
 				}
@@ -721,9 +715,7 @@ namespace BelvoTec
 				{"W2", "ABZ-INTERFACE NOT READY"},
 				{"W3", "SYSTEM STARTUP IN PROGRESS"}
 			};
-			// Length / Rank gives the row count only because the table has two columns and Rank is
-			// also 2, so 12 elements / 2 = 6 rows. A third column would break this.
-			for (ushort u = 0; u < texts.Length / texts.Rank; u++)
+			for (ushort u = 0; u < texts.GetLength (0); u++)
 			{
 				string identifier = texts[u,0];
 				string type = identifier.Substring (0, 1);
@@ -807,7 +799,7 @@ namespace BelvoTec
 			{
 				{"E8", "COUPLING SLIP"}
 			};
-			for (ushort u = 0; u < texts.Length / texts.Rank; u++)
+			for (ushort u = 0; u < texts.GetLength (0); u++)
 			{
 				string identifier = texts[u,0];
 				string type = identifier.Substring (0, 1);
@@ -917,7 +909,7 @@ namespace BelvoTec
 				{"E20", "CABLE FAULT Z+ DETECTED"},
 				{"E21", "CABLE FAULT Z- DETECTED"}
 			};
-			for (ushort u = 0; u < texts.Length / texts.Rank; u++)
+			for (ushort u = 0; u < texts.GetLength (0); u++)
 			{
 				string identifier = texts[u,0];
 				string type = identifier.Substring (0, 1);
@@ -997,7 +989,7 @@ namespace BelvoTec
 				{"W24", "TEMPERATURE BELOW LOWER WARNING LIMIT"},
 				{"W25", "TEMPERATURE ABOVE UPPER WARNING-LIMIT"}
 			};
-			for (ushort u = 0; u < texts.Length / texts.Rank; u++)
+			for (ushort u = 0; u < texts.GetLength (0); u++)
 			{
 				string identifier = texts[u,0];
 				string type = identifier.Substring (0, 1);
