@@ -76,7 +76,7 @@ namespace BelvoTec
 
                 // The integer _MarginHeight / 2 is 2. For example, a 32 px image beside 22 px text
                 // gives 8 + 32 + 2 = 42.
-                e.ItemHeight = (Int32)(_MarginHeight * 2 + Math.Max((float)textAndImage._Image.Height, textSize.Height) + _MarginHeight / 2);
+                e.ItemHeight = (Int32)(_MarginHeight * 2 + Math.Max(textAndImage._Image.Height, textSize.Height) + _MarginHeight / 2);
                 // Width is four margins plus the image and the text, so 16 + 32 + 100 = 148 for a
                 // 100 px text.
                 e.ItemWidth = (Int32)(_MarginWidth * 4 + textAndImage._Image.Width + textSize.Width);
@@ -102,8 +102,6 @@ namespace BelvoTec
 
                 e.Graphics.DrawImage(textAndImage._Image, imageRect);
 
-                string s = textAndImage._Text;
-
                 // Text is centred against the image height, not the item height.
                 imageRect = new RectangleF(imageRect.Right + _MarginWidth * 2, imageRect.Y, e.Bounds.Width - imageRect.Right - _MarginWidth * 3, imageRect.Height);
 
@@ -114,7 +112,7 @@ namespace BelvoTec
 
                     e.Graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
 
-                    e.Graphics.DrawString(s, _Font, System.Drawing.Brushes.DarkSlateGray, imageRect, fmt);
+                    e.Graphics.DrawString(textAndImage._Text, _Font, System.Drawing.Brushes.DarkSlateGray, imageRect, fmt);
                 }
 
                 if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)

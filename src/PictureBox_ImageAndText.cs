@@ -16,7 +16,6 @@ namespace BelvoTec
         /// </summary>
         public PictureBox_ImageAndText()
         {
-            ;
         }
 
         public Image _Image;
@@ -67,8 +66,6 @@ namespace BelvoTec
 
                 e.Graphics.DrawImage(this._Image, imageRect);
 
-                String s = this._Text;
-
                 // The text area starts two margins right of the image and shares its top and
                 // height.
                 imageRect = new RectangleF(imageRect.Right + _MarginWidth * 2, imageRect.Y, ClientRectangle.Width - imageRect.Right - _MarginWidth * 3, imageRect.Height);
@@ -79,7 +76,7 @@ namespace BelvoTec
 
                     e.Graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
 
-                    e.Graphics.DrawString(s, _Font, System.Drawing.Brushes.DarkSlateGray, imageRect, fmt);
+                    e.Graphics.DrawString(this._Text, _Font, System.Drawing.Brushes.DarkSlateGray, imageRect, fmt);
                 }
             }
             else
