@@ -10,11 +10,11 @@ using Xunit;
 namespace BelvoTec.Tests
 {
     /// <summary>
-    /// The jobs, through BelvoTec_Application's parts as the window uses them, against the device
-    /// stand-in over its pseudo-terminal.
+    /// The device requests, through BelvoTec_Application's parts as the window uses them, against
+    /// the device stand-in over its pseudo-terminal.
     /// </summary>
     [Collection("Application")]
-    public class Allevex_Piq_St_DeviceJobTests
+    public class Allevex_Piq_St_DeviceControlTests
     {
         private static Allevex_Piq_St_DeviceControl Control { get { return BelvoTec_Application._DeviceControl; } }
 
